@@ -1,0 +1,107 @@
+using System;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.HtmlControls;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+namespace ControlesWeb
+{
+    [ToolboxData("<{0}:ExGridView runat=\"server\"> </{0}:ExGridView>")]
+    public class ExGridView : Anthem.GridView
+    {
+        private Unit _GridHeight;
+        public Unit GridHeight { get { return _GridHeight; } set { _GridHeight = value; } }
+
+
+        private string CalculateWidth()
+        {
+            string w = "auto";
+            if (!this.Width.IsEmpty)
+            {
+                // The outer width is 10 more than the grid width, so 500px gives 510px and 80%
+                // gives 90%; any unit other than percentage is written as px.
+                w = String.Format("{0}{1}", Width.Value + 10, Width.Type == UnitType.Percentage ? "%" : "px");
+            }
+            return w;
+        }
+
+        private string CalculateHeight()
+        {
+            // Falls back to a 200px body height when GridHeight is unset.
+            string h = "200px";
+            if (!GridHeight.IsEmpty)
+            {
+                h = String.Format("{0}{1}", GridHeight.Value, GridHeight.Type == UnitType.Percentage ? "%" : "px");
+            }
+            return h;
+        }
+
+        /// <summary>
+        /// in rendering freeze header and paging on bottom 
+        /// </summary>
+        /// <param name="writer"></param>
+        protected override void Render(HtmlTextWriter writer)
+        {
+            HtmlTextWriter output = writer;
+
+            output.Write("<table  border='0' cellspacing='" + this.CellSpacing + "' cellpadding='"
+                      + this.CellPadding + "' style='width:" + CalculateWidth() + "'>");
+            //post header outside grid
+            GridViewRow header = this.HeaderRow;
+            if (this.HeaderRow != null)
+            {
+
+                header.ApplyStyle(HeaderStyle);
+                if (!this.AutoGenerateColumns)
+                {
+                    // The header cells are assumed to line up one-to-one with Columns, so cell i
+                    // takes the HeaderStyle of column i.
+                    int i = 0;
+                    foreach (DataControlField od in this.Columns)
+                    {
+                        header.Cells[i].ApplyStyle(od.HeaderStyle);
+                        i++;
+                    }
+                }
+                header.RenderControl(writer);
+                // The header row was already written in the fixed table above, so it is hidden
+                // here to keep base.Render from drawing it a second time inside the scrolling div.
+                this.HeaderRow.Visible = false;
+            }
+
+            writer.Write("</table>");
+            {
+                // The div id is the grid's ClientID with "_div" appended.
+                output.Write("<div id='");
+                output.Write(this.ClientID);
+                output.Write("_div'  style='padding-bottom:5px;overflow-x:hidden;overflow-y:scroll;width:");
+                output.Write(CalculateWidth());
+                output.Write(";height:");
+                output.Write(CalculateHeight());
+                output.Write(";background-color:#FFFFFF;'>");
+
+                //hide paging in grid
+                GridViewRow footer = this.BottomPagerRow;
+
+                // The pager row is hidden before base.Render so it stays out of the scrolled body;
+                // the saved reference is made visible again and written below the div.
+                if (this.BottomPagerRow != null) this.BottomPagerRow.Visible = false;
+
+                base.Render(writer);
+                output.Write("</div>");
+                //post manually the footer if there is
+                if (footer != null && this.PageCount > 0)
+                {
+                    output.Write("<table  border='0' cellspacing='" + this.CellSpacing + "' cellpadding='" + this.CellPadding + "' style='width:" + CalculateWidth() + "'>");
+                    footer.ApplyStyle(this.PagerStyle);
+                    footer.Visible = true;
+                    
+                    footer.RenderControl(writer);
+
+                    writer.Write("</table>");
+                }
+            }
+        }
+    }
+}
