@@ -65,9 +65,11 @@ namespace ControlesWeb
                     }
                 }
                 header.RenderControl(writer);
-                // The header row was already written in the fixed table above, so it is hidden
-                // here to keep base.Render from drawing it a second time inside the scrolling div.
+                // The header row was already written in the fixed table above, so it is hidden and
+                // taken out of the grid's table here: base.Render may make a hidden row visible again,
+                // and would then draw it a second time inside the scrolling div.
                 this.HeaderRow.Visible = false;
+                header.Parent.Controls.Remove(header);
             }
 
             writer.Write("</table>");
