@@ -55,9 +55,9 @@ namespace ControlesWeb
                 header.ApplyStyle(HeaderStyle);
                 if (!this.AutoGenerateColumns)
                 {
-                    // The header cells are assumed to line up one-to-one with Columns, so cell i
-                    // takes the HeaderStyle of column i.
-                    int i = 0;
+                    // An auto-generated select, edit or delete button column comes before Columns,
+                    // so the header cells of Columns start after its cell.
+                    int i = header.Cells.Count - this.Columns.Count;
                     foreach (DataControlField od in this.Columns)
                     {
                         header.Cells[i].ApplyStyle(od.HeaderStyle);

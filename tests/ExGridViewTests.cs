@@ -50,6 +50,9 @@ namespace ControlesWeb.Tests
             Assert.Contains("class=\"nameHead\"", parts[0]);
             Assert.DoesNotContain("<th", parts[1]);
             Assert.Contains("row3", parts[1]);
+            ExGridView grid = Grid(3);
+            grid.AutoGenerateSelectButton = true;
+            Assert.Contains("class=\"nameHead\" scope=\"col\">Name<", Split(Render(grid))[0]);
         }
 
         [Fact]
