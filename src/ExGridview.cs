@@ -43,9 +43,7 @@ namespace ControlesWeb
         /// <param name="writer"></param>
         protected override void Render(HtmlTextWriter writer)
         {
-            HtmlTextWriter output = writer;
-
-            output.Write("<table  border='0' cellspacing='" + this.CellSpacing + "' cellpadding='"
+            writer.Write("<table  border='0' cellspacing='" + this.CellSpacing + "' cellpadding='"
                       + this.CellPadding + "' style='width:" + CalculateWidth() + "'>");
             //post header outside grid
             GridViewRow header = this.HeaderRow;
@@ -75,13 +73,13 @@ namespace ControlesWeb
             writer.Write("</table>");
             {
                 // The div id is the grid's ClientID with "_div" appended.
-                output.Write("<div id='");
-                output.Write(this.ClientID);
-                output.Write("_div'  style='padding-bottom:5px;overflow-x:hidden;overflow-y:scroll;width:");
-                output.Write(CalculateWidth());
-                output.Write(";height:");
-                output.Write(CalculateHeight());
-                output.Write(";background-color:#FFFFFF;'>");
+                writer.Write("<div id='");
+                writer.Write(this.ClientID);
+                writer.Write("_div'  style='padding-bottom:5px;overflow-x:hidden;overflow-y:scroll;width:");
+                writer.Write(CalculateWidth());
+                writer.Write(";height:");
+                writer.Write(CalculateHeight());
+                writer.Write(";background-color:#FFFFFF;'>");
 
                 //hide paging in grid
                 GridViewRow footer = this.BottomPagerRow;
@@ -91,11 +89,11 @@ namespace ControlesWeb
                 if (this.BottomPagerRow != null) this.BottomPagerRow.Visible = false;
 
                 base.Render(writer);
-                output.Write("</div>");
+                writer.Write("</div>");
                 //post manually the footer if there is
                 if (footer != null && this.PageCount > 0)
                 {
-                    output.Write("<table  border='0' cellspacing='" + this.CellSpacing + "' cellpadding='" + this.CellPadding + "' style='width:" + CalculateWidth() + "'>");
+                    writer.Write("<table  border='0' cellspacing='" + this.CellSpacing + "' cellpadding='" + this.CellPadding + "' style='width:" + CalculateWidth() + "'>");
                     footer.ApplyStyle(this.PagerStyle);
                     footer.Visible = true;
                     
