@@ -56,9 +56,9 @@ namespace ControlesWeb
                     // An auto-generated select, edit or delete button column comes before Columns,
                     // so the header cells of Columns start after its cell.
                     int i = header.Cells.Count - this.Columns.Count;
-                    foreach (DataControlField od in this.Columns)
+                    foreach (DataControlField column in this.Columns)
                     {
-                        header.Cells[i].ApplyStyle(od.HeaderStyle);
+                        header.Cells[i].ApplyStyle(column.HeaderStyle);
                         i++;
                     }
                 }
