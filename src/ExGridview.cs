@@ -82,7 +82,7 @@ namespace ControlesWeb
                 writer.Write(";background-color:#FFFFFF;'>");
 
                 //hide paging in grid
-                GridViewRow footer = this.BottomPagerRow;
+                GridViewRow pager = this.BottomPagerRow;
 
                 // The pager row is hidden before base.Render so it stays out of the scrolled body;
                 // the saved reference is made visible again and written below the div.
@@ -90,14 +90,14 @@ namespace ControlesWeb
 
                 base.Render(writer);
                 writer.Write("</div>");
-                //post manually the footer if there is
-                if (footer != null && this.PageCount > 0)
+                //post manually the pager if there is
+                if (pager != null && this.PageCount > 0)
                 {
                     writer.Write("<table  border='0' cellspacing='" + this.CellSpacing + "' cellpadding='" + this.CellPadding + "' style='width:" + CalculateWidth() + "'>");
-                    footer.ApplyStyle(this.PagerStyle);
-                    footer.Visible = true;
+                    pager.ApplyStyle(this.PagerStyle);
+                    pager.Visible = true;
                     
-                    footer.RenderControl(writer);
+                    pager.RenderControl(writer);
 
                     writer.Write("</table>");
                 }
